@@ -1,6 +1,7 @@
 namespace PowerStation.Web.BrowserController
 {
     using System;
+    using System.Collections.Generic;
     using PowerStation.Web.Model;
     using System.ServiceModel;
 
@@ -21,6 +22,11 @@ namespace PowerStation.Web.BrowserController
         object syncRoot = new object();
 
         /// <summary>
+        /// SessionId som nyckel och powerStationName som värde, för de prenumerationer som accepterats
+        /// </summary>
+        Dictionary<string, string> sessionStations = new Dictionary<string, string>();
+
+        /// <summary>
         /// Webbläsarklienten skickar in logoName (powerStationName) för att 
         /// spara den webbläsarsessions-unika browserValue i lokal variabel 
         /// 
@@ -39,6 +45,7 @@ namespace PowerStation.Web.BrowserController
                 if (!BrowserHelper.IsClientConnected(powerStationName))
                 {
                     BrowserHelper.AddCallbackChannel(powerStationName, callbackChannel);
+                    sessionStations[OperationContext.Current.Channel.SessionId] = powerStationName;
 
                     //Registrerar metoder som köras när webbläsaren lämnas eller kraschar 
                     OperationContext.Current.Channel.Closing += new EventHandler(Channel_Closing);
@@ -79,8 +86,12 @@ namespace PowerStation.Web.BrowserController
             //Trådsäker access till instance data
             lock (syncRoot)
             {
-                if (BrowserHelper.IsClientConnected(sessionId))
-                    BrowserHelper.DeleteClient(sessionId);
+                string powerStationName;
+                if (sessionStations.TryGetValue(sessionId, out powerStationName))
+                {
+                    sessionStations.Remove(sessionId);
+                    BrowserHelper.DeleteClient(powerStationName);
+                }
             }
         }
 

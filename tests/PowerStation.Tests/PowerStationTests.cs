@@ -1,0 +1,235 @@
+namespace PowerStation.Tests
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Runtime.Serialization.Json;
+    using System.ServiceModel;
+    using System.Text;
+    using System.Threading;
+    using PowerStation.Web.BrowserController;
+    using PowerStation.Web.Duplex;
+    using PowerStation.Web.Model;
+    using PowerStationClient.BrowserReference;
+    using PowerStationClient.DuplexReference;
+    using PowerStationServer.Model;
+    using Xunit;
+
+    /// <summary>
+    /// Hosts the two real services in-process, on loopback ports of the tests' own
+    /// </summary>
+    public sealed class ServicesFixture : IDisposable
+    {
+        public const string DuplexAddress = "http://localhost:62117/Duplex/DuplexController.svc";
+        public const string NotificationAddress = "net.tcp://localhost:4512/BrowserController/DBNotificationService.svc";
+
+        readonly ServiceHost duplexHost = new ServiceHost(typeof(DuplexController));
+        readonly ServiceHost notificationHost = new ServiceHost(typeof(DBNotificationService));
+
+        public ServicesFixture()
+        {
+            duplexHost.AddServiceEndpoint(typeof(PowerStation.Web.Duplex.IDuplexController), new BasicHttpBinding(), DuplexAddress);
+            notificationHost.AddServiceEndpoint(typeof(IDBNotificationService), new NetTcpBinding(SecurityMode.None), NotificationAddress);
+            duplexHost.Open();
+            notificationHost.Open();
+        }
+
+        public void Dispose()
+        {
+            notificationHost.Abort();
+            duplexHost.Abort();
+        }
+    }
+
+    /// <summary>
+    /// A station page: subscribes on the BrowserReference contract and records what the callback brings
+    /// </summary>
+    sealed class StationPage : DBNotificationCallback, IDisposable
+    {
+        readonly DBNotification channel;
+        readonly BlockingCollection<string> received = new BlockingCollection<string>();
+        string name;
+
+        public StationPage()
+        {
+            channel = new DuplexChannelFactory<DBNotification>(new InstanceContext(this), new NetTcpBinding(SecurityMode.None), new EndpointAddress(ServicesFixture.NotificationAddress)).CreateChannel();
+        }
+
+        public void SendNotificationToClients(string data)
+        {
+            received.Add(data);
+        }
+
+        public void Subscribe(string name)
+        {
+            this.name = name;
+            channel.EndSubscribeToNotifications(channel.BeginSubscribeToNotifications(name, null, null));
+        }
+
+        public void Unsubscribe()
+        {
+            channel.EndUnsubscribeToNotifications(channel.BeginUnsubscribeToNotifications(null, null));
+        }
+
+        /// <summary>
+        /// The next message that arrives, or null when none comes within the seconds given
+        /// </summary>
+        public string Next(int seconds = 10)
+        {
+            string data;
+            return received.TryTake(out data, TimeSpan.FromSeconds(seconds)) ? data : null;
+        }
+
+        /// <summary>
+        /// Leaves as the station page does when it exits: unsubscribes.
+        /// The channel stays open: under Mono, dropping a net.tcp duplex channel can stall the next one that opens
+        /// </summary>
+        public void Dispose()
+        {
+            Unsubscribe();
+            PowerStationTests.WaitUntilConnected(name, false);
+        }
+    }
+
+    public class PowerStationTests : IClassFixture<ServicesFixture>
+    {
+        #region Helpers
+
+        readonly DuplexControllerClient admin = new DuplexControllerClient(new BasicHttpBinding(), new EndpointAddress(ServicesFixture.DuplexAddress));
+
+        /// <summary>
+        /// The JSON that the admin's TabContents sends for a station
+        /// </summary>
+        static string Json(string browserKey, OperationType operation)
+        {
+            var info = new ClientBrowserInfo { BrowserKey = browserKey, GaugeValue = 42, NotificationMessage = "Hello " + browserKey, PopupType = PopupStatus.AlertPopup, CurrentStatus = CurrentStatus.Off, Operation = operation };
+            var stream = new MemoryStream();
+            new DataContractJsonSerializer(typeof(ClientBrowserInfo)).WriteObject(stream, info);
+            return Encoding.UTF8.GetString(stream.ToArray());
+        }
+
+        /// <summary>
+        /// Waits, bounded, until BrowserHelper lists the station or not
+        /// </summary>
+        internal static void WaitUntilConnected(string name, bool connected)
+        {
+            var watch = Stopwatch.StartNew();
+            while (BrowserHelper.IsClientConnected(name) != connected && watch.Elapsed < TimeSpan.FromSeconds(10))
+                Thread.Sleep(20);
+            Assert.Equal(connected, BrowserHelper.IsClientConnected(name));
+        }
+
+        static StationPage Open(string name)
+        {
+            var page = new StationPage();
+            page.Subscribe(name);
+            WaitUntilConnected(name, true);
+            return page;
+        }
+
+        #endregion
+
+        #region Sending
+
+        [Fact]
+        public void MessageForOneStationReachesThatStationOnly()
+        {
+            using (var north = Open("North"))
+            using (var south = Open("South"))
+            {
+                string gauge = Json("North", OperationType.Gauge);
+                admin.SendTriggerAuditDataAsync(gauge, "North");
+                Assert.Equal(gauge, north.Next());
+
+                // South's first message is the broadcast that followed, not North's gauge
+                string power = Json("", OperationType.PowerSupply);
+                admin.SendTriggerAuditDataAsync(power, "");
+                Assert.Equal(power, south.Next());
+            }
+        }
+
+        [Fact]
+        public void MessageWithEmptyKeyReachesEveryStation()
+        {
+            using (var east = Open("East"))
+            using (var west = Open("West"))
+            {
+                string notification = Json("East", OperationType.Notification);
+                admin.SendTriggerAuditDataAsync(notification, "");
+                Assert.Equal(notification, east.Next());
+                Assert.Equal(notification, west.Next());
+            }
+        }
+
+        [Fact]
+        public void MessageForStationNeverSubscribedReachesNobodyAndLaterSendsGoOn()
+        {
+            using (var harbour = Open("Harbour"))
+            {
+                admin.SendTriggerAuditDataAsync(Json("Nowhere", OperationType.Gauge), "Nowhere");
+                string gauge = Json("Harbour", OperationType.Gauge);
+                admin.SendTriggerAuditDataAsync(gauge, "Harbour");
+                Assert.Equal(gauge, harbour.Next());
+            }
+        }
+
+        #endregion
+
+        #region Subscriptions
+
+        [Fact]
+        public void UnsubscribedStationIsGoneAndCanSubscribeAgain()
+        {
+            using (var first = Open("Valley"))
+            {
+                first.Unsubscribe();
+                WaitUntilConnected("Valley", false);
+                using (var second = Open("Valley"))
+                {
+                    string gauge = Json("Valley", OperationType.Gauge);
+                    admin.SendTriggerAuditDataAsync(gauge, "Valley");
+                    Assert.Equal(gauge, second.Next());
+
+                    string power = Json("", OperationType.PowerSupply);
+                    admin.SendTriggerAuditDataAsync(power, "");
+                    Assert.Equal(power, second.Next());
+                    Assert.Null(first.Next(1));
+                }
+            }
+        }
+
+        [Fact]
+        public void DuplicateNameIsRefusedAndItsUnsubscribeLeavesTheFirst()
+        {
+            using (var first = Open("Ridge"))
+            using (var duplicate = Open("Ridge"))
+            {
+                duplicate.Unsubscribe();
+                duplicate.Subscribe("Ridge Marker");
+                WaitUntilConnected("Ridge Marker", true);
+                Assert.True(BrowserHelper.IsClientConnected("Ridge"));
+
+                string gauge = Json("Ridge", OperationType.Gauge);
+                admin.SendTriggerAuditDataAsync(gauge, "Ridge");
+                Assert.Equal(gauge, first.Next());
+            }
+        }
+
+        [Fact]
+        public void GetValueReturnsTheStationThatSubscribedLast()
+        {
+            using (Open("Meadow"))
+            {
+                string value = null;
+                var done = new ManualResetEventSlim();
+                admin.GetValueCompleted += (sender, e) => { value = e.Result; done.Set(); };
+                admin.GetValueAsync();
+                Assert.True(done.Wait(TimeSpan.FromSeconds(10)));
+                Assert.Equal("Meadow", value);
+            }
+        }
+
+        #endregion
+    }
+}
