@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using PowerStation.DuplexService;
+using PowerStationClient.DuplexReference;
 using System.Windows.Browser;
 using PowerStationServer.Model;
 using System.Runtime.Serialization.Json;
@@ -26,6 +26,7 @@ namespace PowerStation
         public MainPage()
         {
             InitializeComponent();
+            HtmlPage.RegisterScriptableObject("MainPage", this);
         }
 
         #endregion
@@ -70,6 +71,7 @@ namespace PowerStation
         /// Sets the values from the parent html page
         /// </summary>
         /// <param name="value"></param>
+        [ScriptableMember]
         public void SetTextbox(string value)
         {
             txtNewStation.Text = value;

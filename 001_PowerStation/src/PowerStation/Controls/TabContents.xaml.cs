@@ -5,7 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
-using PowerStation.DuplexService;
+using PowerStationClient.DuplexReference;
 using PowerStationServer.Model;
 using System.Runtime.Serialization.Json;
 using System.IO;
