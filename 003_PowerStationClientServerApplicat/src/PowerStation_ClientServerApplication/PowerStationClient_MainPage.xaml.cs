@@ -12,6 +12,7 @@ using System.IO;
 using System.Text;
 using PowerStationClient.BrowserReference;
 using PowerStationClient.Model;
+using PowerStationServer.Model;
 
 
 namespace PowerStationClient
@@ -57,6 +58,7 @@ namespace PowerStationClient
             client.SendNotificationToClientsReceived += (sender, e) => { if (e.data != null) UpdatedAuthorsReceived(e.data); };
 
             Subscribe();
+            Application.Current.Exit += (sender, e) => Unsubscribe();
         }
         
         /// <summary>

@@ -16,6 +16,7 @@ using PowerStationClient.DuplexReference;
 using System.Runtime.Serialization.Json;
 using PowerStationClient.BrowserReference;
 using System.Runtime.Serialization;
+using PowerStationServer.Model;
 
 namespace PowerStationClient.Model
 {
