@@ -213,6 +213,11 @@ namespace PowerStation.Tests
                 string gauge = Json("Ridge", OperationType.Gauge);
                 admin.SendTriggerAuditDataAsync(gauge, "Ridge");
                 Assert.Equal(gauge, first.Next());
+
+                // The refused page's first message is the broadcast that followed, not Ridge's gauge
+                string power = Json("", OperationType.PowerSupply);
+                admin.SendTriggerAuditDataAsync(power, "");
+                Assert.Equal(power, duplicate.Next());
             }
         }
 
