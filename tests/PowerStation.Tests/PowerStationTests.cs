@@ -120,6 +120,26 @@ namespace PowerStation.Tests
             Assert.Equal(connected, BrowserHelper.IsClientConnected(name));
         }
 
+        /// <summary>
+        /// Sends a gauge to the station, and checks that it is the next message the page gets
+        /// </summary>
+        void AssertGaugeReaches(string station, StationPage page)
+        {
+            string gauge = Json(station, OperationType.Gauge);
+            admin.SendTriggerAuditDataAsync(gauge, station);
+            Assert.Equal(gauge, page.Next());
+        }
+
+        /// <summary>
+        /// Broadcasts, and checks that the broadcast is the next message the page gets: nothing sent to it before
+        /// </summary>
+        void AssertNextIsBroadcast(StationPage page)
+        {
+            string power = Json("", OperationType.PowerSupply);
+            admin.SendTriggerAuditDataAsync(power, "");
+            Assert.Equal(power, page.Next());
+        }
+
         static StationPage Open(string name)
         {
             var page = new StationPage();
@@ -138,14 +158,10 @@ namespace PowerStation.Tests
             using (var north = Open("North"))
             using (var south = Open("South"))
             {
-                string gauge = Json("North", OperationType.Gauge);
-                admin.SendTriggerAuditDataAsync(gauge, "North");
-                Assert.Equal(gauge, north.Next());
+                AssertGaugeReaches("North", north);
 
                 // South's first message is the broadcast that followed, not North's gauge
-                string power = Json("", OperationType.PowerSupply);
-                admin.SendTriggerAuditDataAsync(power, "");
-                Assert.Equal(power, south.Next());
+                AssertNextIsBroadcast(south);
             }
         }
 
@@ -168,9 +184,7 @@ namespace PowerStation.Tests
             using (var harbour = Open("Harbour"))
             {
                 admin.SendTriggerAuditDataAsync(Json("Nowhere", OperationType.Gauge), "Nowhere");
-                string gauge = Json("Harbour", OperationType.Gauge);
-                admin.SendTriggerAuditDataAsync(gauge, "Harbour");
-                Assert.Equal(gauge, harbour.Next());
+                AssertGaugeReaches("Harbour", harbour);
             }
         }
 
@@ -187,13 +201,9 @@ namespace PowerStation.Tests
                 WaitUntilConnected("Valley", false);
                 using (var second = Open("Valley"))
                 {
-                    string gauge = Json("Valley", OperationType.Gauge);
-                    admin.SendTriggerAuditDataAsync(gauge, "Valley");
-                    Assert.Equal(gauge, second.Next());
+                    AssertGaugeReaches("Valley", second);
 
-                    string power = Json("", OperationType.PowerSupply);
-                    admin.SendTriggerAuditDataAsync(power, "");
-                    Assert.Equal(power, second.Next());
+                    AssertNextIsBroadcast(second);
                     Assert.Null(first.Next(1));
                 }
             }
@@ -210,14 +220,10 @@ namespace PowerStation.Tests
                 WaitUntilConnected("Ridge Marker", true);
                 Assert.True(BrowserHelper.IsClientConnected("Ridge"));
 
-                string gauge = Json("Ridge", OperationType.Gauge);
-                admin.SendTriggerAuditDataAsync(gauge, "Ridge");
-                Assert.Equal(gauge, first.Next());
+                AssertGaugeReaches("Ridge", first);
 
                 // The refused page's first message is the broadcast that followed, not Ridge's gauge
-                string power = Json("", OperationType.PowerSupply);
-                admin.SendTriggerAuditDataAsync(power, "");
-                Assert.Equal(power, duplicate.Next());
+                AssertNextIsBroadcast(duplicate);
             }
         }
 
