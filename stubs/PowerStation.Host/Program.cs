@@ -12,20 +12,24 @@ namespace PowerStation.Host
     /// </summary>
     public static class Program
     {
+        const string DuplexAddress = "http://localhost:62115/Duplex/DuplexController.svc";
+        const string NotificationAddress = "net.tcp://localhost:4502/BrowserController/DBNotificationService.svc";
+
         public static void Main()
         {
             var duplexHost = new ServiceHost(typeof(DuplexController));
-            duplexHost.AddServiceEndpoint(typeof(IDuplexController), new BasicHttpBinding(), "http://localhost:62115/Duplex/DuplexController.svc");
+            duplexHost.AddServiceEndpoint(typeof(IDuplexController), new BasicHttpBinding(), DuplexAddress);
             var notificationHost = new ServiceHost(typeof(DBNotificationService));
-            notificationHost.AddServiceEndpoint(typeof(IDBNotificationService), new NetTcpBinding(SecurityMode.None), "net.tcp://localhost:4502/BrowserController/DBNotificationService.svc");
+            notificationHost.AddServiceEndpoint(typeof(IDBNotificationService), new NetTcpBinding(SecurityMode.None), NotificationAddress);
             duplexHost.Open();
             notificationHost.Open();
 
-            Console.WriteLine("DuplexController listens at http://localhost:62115/Duplex/DuplexController.svc");
-            Console.WriteLine("DBNotificationService listens at net.tcp://localhost:4502/BrowserController/DBNotificationService.svc");
+            Console.WriteLine("DuplexController listens at " + DuplexAddress);
+            Console.WriteLine("DBNotificationService listens at " + NotificationAddress);
             Console.WriteLine("Press Enter to stop.");
             Console.ReadLine();
 
+            // Closing a host with open duplex sessions can hang under Mono
             notificationHost.Abort();
             duplexHost.Close();
         }
