@@ -92,6 +92,22 @@ namespace PowerStation.Tests
         }
     }
 
+    /// <summary>
+    /// A station's callback channel as the service holds it: counts what it gets, and throws as a closed channel does
+    /// </summary>
+    sealed class StationChannel : IDBNotificationCallbackContract
+    {
+        public int Received;
+        public bool Closed;
+
+        public void SendNotificationToClients(string data)
+        {
+            if (Closed)
+                throw new CommunicationObjectAbortedException();
+            Interlocked.Increment(ref Received);
+        }
+    }
+
     public class PowerStationTests : IClassFixture<ServicesFixture>
     {
         #region Helpers
@@ -186,6 +202,52 @@ namespace PowerStation.Tests
                 admin.SendTriggerAuditDataAsync(Json("Nowhere", OperationType.Gauge), "Nowhere");
                 AssertGaugeReaches("Harbour", harbour);
             }
+        }
+
+        [Fact]
+        public void BroadcastGoesOnPastAStationWhoseChannelHasClosed()
+        {
+            var hill = new StationChannel();
+            var dale = new StationChannel();
+            BrowserHelper.AddCallbackChannel("Hill", hill);
+            BrowserHelper.AddCallbackChannel("Dale", dale);
+
+            // Each in turn is the closed one, so in one of the broadcasts the other comes after it
+            hill.Closed = true;
+            new DuplexController().SendTriggerAuditData(Json("", OperationType.PowerSupply), "");
+            hill.Closed = false;
+            dale.Closed = true;
+            new DuplexController().SendTriggerAuditData(Json("", OperationType.PowerSupply), "");
+            BrowserHelper.DeleteClient("Hill");
+            BrowserHelper.DeleteClient("Dale");
+
+            Assert.Equal(1, hill.Received);
+            Assert.Equal(1, dale.Received);
+        }
+
+        [Fact]
+        public void BroadcastWhileStationsComeAndGoReachesTheStationThatStays()
+        {
+            const int broadcasts = 5000;
+            var steady = new StationChannel();
+            BrowserHelper.AddCallbackChannel("Steady", steady);
+            bool stop = false;
+            var passing = new Thread(() =>
+            {
+                for (int i = 0; !Volatile.Read(ref stop); i++)
+                {
+                    BrowserHelper.AddCallbackChannel("Passing " + i, new StationChannel());
+                    BrowserHelper.DeleteClient("Passing " + i);
+                }
+            });
+            passing.Start();
+            for (int i = 0; i < broadcasts; i++)
+                new DuplexController().SendTriggerAuditData(Json("", OperationType.Gauge), "");
+            Volatile.Write(ref stop, true);
+            passing.Join();
+            BrowserHelper.DeleteClient("Steady");
+
+            Assert.Equal(broadcasts, steady.Received);
         }
 
         #endregion

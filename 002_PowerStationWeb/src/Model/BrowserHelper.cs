@@ -1,5 +1,6 @@
 namespace PowerStation.Web.Model
 {
+    using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.Linq;
     using PowerStation.Web.BrowserController;
@@ -14,7 +15,7 @@ namespace PowerStation.Web.Model
     {
         static BrowserHelper()
         {
-            clients = new Dictionary<string, IDBNotificationCallbackContract>();
+            clients = new ConcurrentDictionary<string, IDBNotificationCallbackContract>();
         }
 
         static string browserValue;
@@ -34,7 +35,12 @@ namespace PowerStation.Web.Model
         ///         clientId som nyckel och
         ///         IDBNotificationCallbackContract (browserCallbackChannel) som värde
         /// </summary>
-        static Dictionary<string, IDBNotificationCallbackContract> clients;
+        static ConcurrentDictionary<string, IDBNotificationCallbackContract> clients;
+
+        /// <summary>
+        /// Lås som delas av alla som lägger till eller tar bort i clients
+        /// </summary>
+        static readonly object syncRoot = new object();
 
         /// <summary>
         /// Builder för clients dictionaryt, används i DBNotificationService som BrowserController
@@ -46,10 +52,10 @@ namespace PowerStation.Web.Model
         public static void AddCallbackChannel(string clientId, IDBNotificationCallbackContract callbackChannel) 
         {
             if (clients.Where(c => c.Key == clientId).Count() == 0)
-                lock (new object())
+                lock (syncRoot)
                 {
                     if (clients.Where(c => c.Key == clientId).Count() == 0)
-                        clients.Add(clientId, callbackChannel);
+                        clients.TryAdd(clientId, callbackChannel);
                 }
         }
 
@@ -91,11 +97,12 @@ namespace PowerStation.Web.Model
         /// <returns>True om klienten togs bort, annars false</returns>
         public static bool DeleteClient(string clientId)
         {
+            IDBNotificationCallbackContract callbackChannel;
             if (clients.Where(c => c.Key == clientId).Count() > 0)
-                lock (new object())
+                lock (syncRoot)
                 {
                     if (clients.Where(c => c.Key == clientId).Count() > 0)
-                        return clients.Remove(clientId);
+                        return clients.TryRemove(clientId, out callbackChannel);
                 }
             return false;
         }

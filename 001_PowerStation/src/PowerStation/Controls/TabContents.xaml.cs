@@ -138,6 +138,8 @@ namespace PowerStation.Controls
 
             //Get Client for Server Service
             DuplexControllerClient serviceProxy = new DuplexControllerClient();
+            //Close the Client once the Data is sent, as every Slider change gets a Client of its own
+            serviceProxy.SendTriggerAuditDataCompleted += (proxy, args) => serviceProxy.CloseAsync();
             ClientBrowserInfo objBrowserInfo = new ClientBrowserInfo();
 
             //Update the object

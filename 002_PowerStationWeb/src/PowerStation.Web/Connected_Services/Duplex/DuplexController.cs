@@ -53,7 +53,17 @@ namespace PowerStation.Web.Duplex
                     lock (syncRoot)
                     {
                         if (sessionId.Equals(string.Empty))
-                            BrowserHelper.GetCallbackChannels().ToList().ForEach(c => c.SendNotificationToClients(data));
+                            BrowserHelper.GetCallbackChannels().ToList().ForEach(c =>
+                            {
+                                //En stängd kanal får inte stoppa sändningen till de andra webbläsarna
+                                try
+                                {
+                                    c.SendNotificationToClients(data);
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            });
                         else
                         {
                             var callback = BrowserHelper.GetCallbackChannel(sessionId);
