@@ -209,15 +209,16 @@ namespace PowerStation.Tests
         {
             var hill = new StationChannel();
             var dale = new StationChannel();
+            string power = Json("", OperationType.PowerSupply);
             BrowserHelper.AddCallbackChannel("Hill", hill);
             BrowserHelper.AddCallbackChannel("Dale", dale);
 
             // Each in turn is the closed one, so in one of the broadcasts the other comes after it
             hill.Closed = true;
-            new DuplexController().SendTriggerAuditData(Json("", OperationType.PowerSupply), "");
+            new DuplexController().SendTriggerAuditData(power, "");
             hill.Closed = false;
             dale.Closed = true;
-            new DuplexController().SendTriggerAuditData(Json("", OperationType.PowerSupply), "");
+            new DuplexController().SendTriggerAuditData(power, "");
             BrowserHelper.DeleteClient("Hill");
             BrowserHelper.DeleteClient("Dale");
 
@@ -228,23 +229,25 @@ namespace PowerStation.Tests
         [Fact]
         public void BroadcastWhileStationsComeAndGoReachesTheStationThatStays()
         {
-            const int broadcasts = 5000;
             var steady = new StationChannel();
+            string gauge = Json("", OperationType.Gauge);
             BrowserHelper.AddCallbackChannel("Steady", steady);
-            bool stop = false;
             var passing = new Thread(() =>
             {
-                for (int i = 0; !Volatile.Read(ref stop); i++)
+                for (int i = 0; i < 20000; i++)
                 {
                     BrowserHelper.AddCallbackChannel("Passing " + i, new StationChannel());
                     BrowserHelper.DeleteClient("Passing " + i);
                 }
             });
             passing.Start();
-            for (int i = 0; i < broadcasts; i++)
-                new DuplexController().SendTriggerAuditData(Json("", OperationType.Gauge), "");
-            Volatile.Write(ref stop, true);
-            passing.Join();
+            int broadcasts = 0;
+            // Broadcasts for as long as stations come and go
+            while (passing.IsAlive)
+            {
+                new DuplexController().SendTriggerAuditData(gauge, "");
+                broadcasts++;
+            }
             BrowserHelper.DeleteClient("Steady");
 
             Assert.Equal(broadcasts, steady.Received);
