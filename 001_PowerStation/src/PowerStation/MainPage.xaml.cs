@@ -35,31 +35,29 @@ namespace PowerStation
 
         private void button2_Click(object sender, RoutedEventArgs e)
         {
-            client.GetValueCompleted += new EventHandler<GetValueCompletedEventArgs>(InitialGetEmployeesCompleted);
+            client.GetValueCompleted += new EventHandler<GetValueCompletedEventArgs>(client_GetValueCompleted);
             client.GetValueAsync();
         }
 
-        private void InitialGetEmployeesCompleted( object sender, GetValueCompletedEventArgs e)
+        private void client_GetValueCompleted( object sender, GetValueCompletedEventArgs e)
         {
         }
 
         /// <summary>
         /// Serializes the Object
         /// </summary>
-        /// <param name="objEmployees"></param>
+        /// <param name="objBrowserInfo"></param>
         /// <returns></returns>
-        public string SerializeObject(Object objEmployees)
+        public string SerializeObject(Object objBrowserInfo)
         {
             try
             {
-                string JSONSerialized = null;
                 MemoryStream stream = new MemoryStream();
                 DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(ClientBrowserInfo));
-                ser.WriteObject(stream, objEmployees);
+                ser.WriteObject(stream, objBrowserInfo);
                 stream.Position = 0;
                 StreamReader sr = new StreamReader(stream);
-                JSONSerialized = sr.ReadToEnd();
-                return JSONSerialized;
+                return sr.ReadToEnd();
             }
             catch (Exception ex)
             {

@@ -55,7 +55,7 @@ namespace PowerStationClient
             client = new DBNotificationClient(new PollingDuplexHttpBinding(), new EndpointAddress("http://localhost:62115/BrowserController/DBNotificationService.svc"));
             
             //Setup hander for updates from service
-            client.SendNotificationToClientsReceived += (sender, e) => { if (e.data != null) UpdatedAuthorsReceived(e.data); };
+            client.SendNotificationToClientsReceived += (sender, e) => { if (e.data != null) NotificationReceived(e.data); };
 
             Subscribe();
             Application.Current.Exit += (sender, e) => Unsubscribe();
@@ -64,7 +64,7 @@ namespace PowerStationClient
         /// <summary>
         /// This method is responsible for handling service interactions
         /// </summary>
-        private void UpdatedAuthorsReceived(string data)
+        private void NotificationReceived(string data)
         {
             //Instantiate a client browser info object
             ClientBrowserInfo response = DeserializeObject(data);
@@ -192,15 +192,15 @@ namespace PowerStationClient
         /// <summary>
         /// Deserialises the JSON message into a ClientBrowserInfo object, or returns null if it cannot be read
         /// </summary>
-        private ClientBrowserInfo DeserializeObject(object objEmployees)
+        private ClientBrowserInfo DeserializeObject(object data)
         {
             try
             {
-                MemoryStream stream1 = new MemoryStream(Encoding.UTF8.GetBytes(objEmployees.ToString()));
+                MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(data.ToString()));
 
                 DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(ClientBrowserInfo));
 
-                return ser.ReadObject(stream1) as ClientBrowserInfo;
+                return ser.ReadObject(stream) as ClientBrowserInfo;
             }
             catch (Exception)
             {

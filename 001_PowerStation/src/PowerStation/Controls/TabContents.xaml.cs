@@ -86,8 +86,6 @@ namespace PowerStation.Controls
             //Get Client for Server Service
             DuplexControllerClient serviceProxy = new DuplexControllerClient();
             ClientBrowserInfo objBrowserInfo = new ClientBrowserInfo();
-            //Get the Message to be Notified to the particular Browser Tab
-            string message = txtMessage.Text.Trim();
             //Update the Object
             objBrowserInfo.BrowserKey = item_Name;
             objBrowserInfo.GaugeValue = 0;
@@ -158,20 +156,18 @@ namespace PowerStation.Controls
         /// <summary>
         /// Serializes the Object
         /// </summary>
-        /// <param name="objEmployees"></param>
+        /// <param name="objBrowserInfo"></param>
         /// <returns></returns>
-        public string SerializeObject(Object objEmployees)
+        public string SerializeObject(Object objBrowserInfo)
         {
             try
             {
-                string JSONSerialized = null;
                 MemoryStream stream = new MemoryStream();
                 DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(ClientBrowserInfo));
-                ser.WriteObject(stream, objEmployees);
+                ser.WriteObject(stream, objBrowserInfo);
                 stream.Position = 0;
                 StreamReader sr = new StreamReader(stream);
-                JSONSerialized = sr.ReadToEnd();
-                return JSONSerialized;
+                return sr.ReadToEnd();
             }
             catch (Exception ex)
             {
