@@ -38,11 +38,6 @@ namespace PowerStation.Web.Model
         static ConcurrentDictionary<string, IDBNotificationCallbackContract> clients;
 
         /// <summary>
-        /// Lås som delas av alla som lägger till eller tar bort i clients
-        /// </summary>
-        static readonly object syncRoot = new object();
-
-        /// <summary>
         /// Builder för clients dictionaryt, används i DBNotificationService som BrowserController
         /// med nyckeln clientId och value callbackChannel, för att kalla tillbaks till browsern
         /// med notifikationer som kommer från DBMes4
@@ -52,11 +47,7 @@ namespace PowerStation.Web.Model
         public static void AddCallbackChannel(string clientId, IDBNotificationCallbackContract callbackChannel) 
         {
             if (clients.Where(c => c.Key == clientId).Count() == 0)
-                lock (syncRoot)
-                {
-                    if (clients.Where(c => c.Key == clientId).Count() == 0)
-                        clients.TryAdd(clientId, callbackChannel);
-                }
+                clients.TryAdd(clientId, callbackChannel);
         }
 
         /// <summary>
@@ -99,11 +90,7 @@ namespace PowerStation.Web.Model
         {
             IDBNotificationCallbackContract callbackChannel;
             if (clients.Where(c => c.Key == clientId).Count() > 0)
-                lock (syncRoot)
-                {
-                    if (clients.Where(c => c.Key == clientId).Count() > 0)
-                        return clients.TryRemove(clientId, out callbackChannel);
-                }
+                return clients.TryRemove(clientId, out callbackChannel);
             return false;
         }
     }
